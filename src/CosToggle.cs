@@ -1,0 +1,16 @@
+using System;
+
+[Serializable]
+public partial class CosToggle : UnityEngine.MonoBehaviour {
+    public CosToggle() {
+    }
+    public virtual void Start() {
+        Cos.SetActive(false);
+    }
+    /// <summary>
+    /// Reveals Cos, which starts hidden.
+    /// </summary>
+    public virtual void OnClick() {
+        Cos.SetActive(true);
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+[Serializable]
+public partial class More_Okno : UnityEngine.MonoBehaviour {
+    public More_Okno() {
+    }
+    public virtual void Start() {
+        Okno.SetActive(false);
+    }
+    /// <summary>
+    /// Shows the pop-up window hidden at start.
+    /// </summary>
+    public virtual void OnClick() {
+        Okno.SetActive(true);
+    }
+}

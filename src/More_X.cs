@@ -1,0 +1,13 @@
+using System;
+
+[Serializable]
+public partial class More_X : UnityEngine.MonoBehaviour {
+    public More_X() {
+    }
+    /// <summary>
+    /// Closes the pop-up window without destroying it.
+    /// </summary>
+    public virtual void OnClick() {
+        Okno.SetActive(false);
+    }
+}

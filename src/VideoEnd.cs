@@ -1,0 +1,15 @@
+using System;
+
+[Serializable]
+public partial class VideoEnd : UnityEngine.MonoBehaviour {
+    public VideoEnd() {
+    }
+    /// <summary>
+    /// Loads the next level one second after this object starts updating.
+    /// </summary>
+    public virtual void Update() {
+        czas += UnityEngine.Time.deltaTime;
+
+        if (!(czas < 1)) UnityEngine.Application.LoadLevel(MyLevel);
+    }
+}

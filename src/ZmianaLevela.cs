@@ -1,0 +1,13 @@
+using System;
+
+[Serializable]
+public partial class ZmianaLevela : UnityEngine.MonoBehaviour {
+    public ZmianaLevela() {
+    }
+    /// <summary>
+    /// Loads MyLevel immediately on click.
+    /// </summary>
+    public virtual void OnClick() {
+        UnityEngine.Application.LoadLevel(MyLevel);
+    }
+}
