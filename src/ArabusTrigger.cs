@@ -2,6 +2,11 @@ using System;
 
 [Serializable]
 public partial class ArabusTrigger : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject Arabus;
+    public UnityEngine.GameObject KableCutable;
+    public UnityEngine.GameObject ZieloneSwiatlo;
+    public float czas;
+    public string MyLevel;
     public ArabusTrigger() {
     }
     public virtual void Start() {

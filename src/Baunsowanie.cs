@@ -2,6 +2,7 @@ using System;
 
 [Serializable]
 public partial class Baunsowanie : UnityEngine.MonoBehaviour {
+    public float czas;
     public Baunsowanie() {
     }
     /// <summary>

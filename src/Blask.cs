@@ -2,6 +2,41 @@ using System;
 
 [Serializable]
 public partial class Blask : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject Dzwiek;
+    public UnityEngine.GameObject Button;
+    public UnityEngine.GameObject Kabel;
+    public UnityEngine.GameObject Dynamit;
+    public UnityEngine.GameObject Religie;
+    public UnityEngine.GameObject Ptaki;
+    public UnityEngine.GameObject Ptaki2;
+    public float czas;
+    public UnityEngine.GameObject Blask24;
+    public UnityEngine.GameObject Blask23;
+    public UnityEngine.GameObject Blask22;
+    public UnityEngine.GameObject Blask21;
+    public UnityEngine.GameObject Tlum;
+    public UnityEngine.GameObject Blask20;
+    public UnityEngine.GameObject Blask19;
+    public UnityEngine.GameObject Blask18;
+    public UnityEngine.GameObject Blask17;
+    public UnityEngine.GameObject Blask16;
+    public UnityEngine.GameObject Blask15;
+    public UnityEngine.GameObject Blask14;
+    public UnityEngine.GameObject Blask13;
+    public UnityEngine.GameObject Blask12;
+    public UnityEngine.GameObject Blask11;
+    public UnityEngine.GameObject Blask10;
+    public UnityEngine.GameObject Blask9;
+    public UnityEngine.GameObject Blask8;
+    public UnityEngine.GameObject Blask7;
+    public UnityEngine.GameObject Blask6;
+    public UnityEngine.GameObject Blask5;
+    public UnityEngine.GameObject Blask4;
+    public UnityEngine.GameObject Blask3;
+    public UnityEngine.GameObject Blask2;
+    public UnityEngine.GameObject Blask1;
+    public UnityEngine.GameObject Aplauz;
+    public UnityEngine.GameObject Tekst;
     public Blask() {
     }
     /// <summary>

@@ -2,6 +2,10 @@ using System;
 
 [Serializable]
 public partial class BombRotator : UnityEngine.MonoBehaviour {
+    public float czas;
+    public UnityEngine.GameObject Bomba;
+    public UnityEngine.GameObject Kable;
+    public UnityEngine.GameObject Kanwas;
     public BombRotator() {
     }
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 
 [Serializable]
 public partial class CosToggle : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject Cos;
     public CosToggle() {
     }
     public virtual void Start() {

@@ -2,6 +2,9 @@ using System;
 
 [Serializable]
 public partial class Cut : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject CalyCanvas;
+    public UnityEngine.GameObject Kabel;
+    public UnityEngine.GameObject KabelCut;
     public Cut() {
     }
     public virtual void Start() {

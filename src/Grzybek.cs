@@ -2,6 +2,9 @@ using System;
 
 [Serializable]
 public partial class Grzybek : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject Menu;
+    public UnityEngine.GameObject Retry;
+    public float czas;
     public Grzybek() {
     }
     public virtual void Start() {

@@ -2,6 +2,9 @@ using System;
 
 [Serializable]
 public partial class LevelLoadTimer : UnityEngine.MonoBehaviour {
+    public float czas;
+    public string MyLevel;
+    public UnityEngine.GameObject CzarneGuwno;
     public LevelLoadTimer() {
     }
     public virtual void Update() {

@@ -2,6 +2,7 @@ using System;
 
 [Serializable]
 public partial class LoseTrigger : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject TriggerPrzegrana;
     public LoseTrigger() {
     }
     public virtual void Start() {

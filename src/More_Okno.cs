@@ -2,6 +2,7 @@ using System;
 
 [Serializable]
 public partial class More_Okno : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject Okno;
     public More_Okno() {
     }
     public virtual void Start() {

@@ -2,6 +2,9 @@ using System;
 
 [Serializable]
 public partial class Odliczanie : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject wjazdbomby;
+    public float czas;
+    public UnityEngine.GameObject j;
     public Odliczanie() {
     }
     public virtual void Start() {

@@ -2,6 +2,13 @@ using System;
 
 [Serializable]
 public partial class RandomMushroom : UnityEngine.MonoBehaviour {
+    public int Numer;
+    public UnityEngine.GameObject Grzybek1;
+    public UnityEngine.GameObject Grzybek2;
+    public UnityEngine.GameObject Grzybek3;
+    public UnityEngine.GameObject Ziemia1;
+    public UnityEngine.GameObject Ziemia2;
+    public UnityEngine.GameObject Ziemia3;
     public RandomMushroom() {
     }
     public virtual void Start() {

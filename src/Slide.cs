@@ -2,6 +2,7 @@ using System;
 
 [Serializable]
 public partial class Slide : UnityEngine.MonoBehaviour {
+    public float czas;
     public Slide() {
     }
     /// <summary>

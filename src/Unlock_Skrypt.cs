@@ -2,6 +2,8 @@ using System;
 
 [Serializable]
 public partial class Unlock_Skrypt : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject Swiatlo;
+    public UnityEngine.GameObject Unlock;
     public Unlock_Skrypt() {
     }
     public virtual void Start() {

@@ -2,6 +2,8 @@ using System;
 
 [Serializable]
 public partial class VideoEnd : UnityEngine.MonoBehaviour {
+    public float czas;
+    public string MyLevel;
     public VideoEnd() {
     }
     /// <summary>

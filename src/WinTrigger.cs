@@ -2,6 +2,11 @@ using System;
 
 [Serializable]
 public partial class WinTrigger : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject TriggerWygrana;
+    public UnityEngine.GameObject KableCutable;
+    public UnityEngine.GameObject CzerwoneSwiatlo;
+    public float czas;
+    public string MyLevel;
     public WinTrigger() {
     }
     public virtual void Start() {

@@ -2,6 +2,8 @@ using System;
 
 [Serializable]
 public partial class WindowPusher : UnityEngine.MonoBehaviour {
+    public float czas;
+    public UnityEngine.GameObject Okno;
     public WindowPusher() {
     }
     /// <summary>

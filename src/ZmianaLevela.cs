@@ -2,6 +2,7 @@ using System;
 
 [Serializable]
 public partial class ZmianaLevela : UnityEngine.MonoBehaviour {
+    public string MyLevel;
     public ZmianaLevela() {
     }
     /// <summary>

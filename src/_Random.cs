@@ -2,6 +2,10 @@ using System;
 
 [Serializable]
 public partial class _Random : UnityEngine.MonoBehaviour {
+    public int Kabel;
+    public UnityEngine.GameObject Kabel_1_los;
+    public UnityEngine.GameObject Kabel_2_los;
+    public UnityEngine.GameObject Kabel_3_los;
     public _Random() {
     }
     public virtual void Start() {
