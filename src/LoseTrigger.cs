@@ -9,9 +9,9 @@ public partial class LoseTrigger : UnityEngine.MonoBehaviour {
         TriggerPrzegrana.SetActive(true);
     }
     /// <summary>
-    /// Lowercase Onclick, so only a handler wired by that exact name reaches it.
+    /// Hides the lose trigger, shown at start.
     /// </summary>
-    public virtual void Onclick() {
+    public virtual void OnClick() {
         TriggerPrzegrana.SetActive(false);
     }
 }
