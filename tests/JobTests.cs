@@ -1,14 +1,19 @@
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using Xunit;
+using static Program;
 
 /// <summary>
 /// One test a job of ../shared/JOBS.md, each playing its script through the example's Play. One
 /// class, since the engine stand-in's recorded level and address are shared.
 /// </summary>
 public class JobTests {
-    private static Dictionary<string, UnityEngine.GameObject> Play(params string[] args) {
-        return Program.Play(args);
+    /// <summary>
+    /// The names of the scene's shown objects, in the order Play made them.
+    /// </summary>
+    private static string Shown(Dictionary<string, UnityEngine.GameObject> scene) {
+        return string.Join(" ", scene.Values.Where(o => o.activeSelf).Select(o => o.name));
     }
     private static void Near(float x, float y, float z, UnityEngine.Vector3 actual, double tolerance) {
         Assert.Equal(x, actual.x, tolerance);
@@ -18,14 +23,8 @@ public class JobTests {
 
     [Fact]
     public void ArabusTrigger() {
-        var scene = Play("ArabusTrigger", "Arabus=True", "KableCutable=False", "ZieloneSwiatlo=True");
-        Assert.False(scene["Arabus"].activeSelf);
-        Assert.True(scene["KableCutable"].activeSelf);
-        Assert.False(scene["ZieloneSwiatlo"].activeSelf);
-        scene = Play("ArabusTrigger", "MyLevel=Next", "OnTriggerEnter", "OnTriggerStay:1.3");
-        Assert.True(scene["Arabus"].activeSelf);
-        Assert.False(scene["KableCutable"].activeSelf);
-        Assert.True(scene["ZieloneSwiatlo"].activeSelf);
+        Assert.Equal("ArabusTrigger KableCutable", Shown(Play("ArabusTrigger", "Arabus=True", "KableCutable=False", "ZieloneSwiatlo=True")));
+        Assert.Equal("ArabusTrigger Arabus ZieloneSwiatlo", Shown(Play("ArabusTrigger", "MyLevel=Next", "OnTriggerEnter", "OnTriggerStay:1.3")));
         Assert.Null(UnityEngine.Application.loadedLevelName);
         Play("ArabusTrigger", "MyLevel=Next", "OnTriggerEnter", "OnTriggerStay:1.4");
         Assert.Equal("Next", UnityEngine.Application.loadedLevelName);
@@ -40,8 +39,8 @@ public class JobTests {
 
     [Fact]
     public void Blask() {
-        for (int tenths = 1; tenths <= 63; tenths += 2) {
-            float t = tenths / 10f;
+        for (int frames = 1; frames <= 325; frames += 2) {
+            float t = frames * UnityEngine.Time.deltaTime;
             var scene = Play("Blask", "Tlum=False", "Aplauz=False", "Tekst=False", "Update:" + t.ToString(CultureInfo.InvariantCulture));
             foreach (string prop in new[] { "Dzwiek", "Button", "Kabel", "Dynamit", "Religie", "Ptaki", "Ptaki2" }) Assert.False(scene[prop].activeSelf);
             for (int k = 1; k <= 24; k++) {
@@ -59,52 +58,44 @@ public class JobTests {
         var scene = Play("BombRotator", "Update:1");
         Near(-92.5f, 0, 0, scene["Bomba"].transform.eulerAngles, 4);
         Near(-92.5f, 0, 0, scene["Kable"].transform.eulerAngles, 4);
-        Assert.False(scene["Kanwas"].activeSelf);
+        Assert.Equal("BombRotator Bomba Kable", Shown(scene));
     }
 
     [Fact]
     public void CosToggle() {
-        Assert.False(Play("CosToggle")["Cos"].activeSelf);
-        Assert.True(Play("CosToggle", "OnClick")["Cos"].activeSelf);
+        Assert.Equal("CosToggle", Shown(Play("CosToggle")));
+        Assert.Equal("CosToggle Cos", Shown(Play("CosToggle", "OnClick")));
     }
 
     [Fact]
     public void Cut() {
-        var scene = Play("Cut", "CalyCanvas=False", "Kabel=False", "KabelCut=True");
-        Assert.True(scene["CalyCanvas"].activeSelf);
-        Assert.True(scene["Kabel"].activeSelf);
-        Assert.False(scene["KabelCut"].activeSelf);
-        scene = Play("Cut", "OnClick");
-        Assert.False(scene["CalyCanvas"].activeSelf);
-        Assert.False(scene["Kabel"].activeSelf);
-        Assert.True(scene["KabelCut"].activeSelf);
+        Assert.Equal("Cut CalyCanvas Kabel", Shown(Play("Cut", "CalyCanvas=False", "Kabel=False", "KabelCut=True")));
+        Assert.Equal("Cut KabelCut", Shown(Play("Cut", "OnClick")));
     }
 
     [Fact]
     public void Grzybek() {
         var scene = Play("Grzybek", "Update:0.4");
         Near(0, 0, 0, scene["Grzybek"].transform.eulerAngles, 0);
-        Assert.False(scene["Menu"].activeSelf);
-        Assert.False(scene["Retry"].activeSelf);
-        Assert.False(Play("Grzybek", "Update:4.9")["Menu"].activeSelf);
+        Assert.Equal("Grzybek", Shown(scene));
+        Assert.Equal("Grzybek", Shown(Play("Grzybek", "Update:4.9")));
         scene = Play("Grzybek", "Update:6");
         Near(45, 45, 0, scene["Grzybek"].transform.eulerAngles, 0.5);
-        Assert.True(scene["Menu"].activeSelf);
-        Assert.True(scene["Retry"].activeSelf);
+        Assert.Equal("Grzybek Menu Retry", Shown(scene));
     }
 
     [Fact]
     public void LevelLoadTimer() {
-        Assert.False(Play("LevelLoadTimer", "MyLevel=Next", "CzarneGuwno=False", "Update:7.1")["CzarneGuwno"].activeSelf);
+        Assert.Equal("LevelLoadTimer", Shown(Play("LevelLoadTimer", "MyLevel=Next", "CzarneGuwno=False", "Update:7.1")));
         Assert.Null(UnityEngine.Application.loadedLevelName);
-        Assert.True(Play("LevelLoadTimer", "MyLevel=Next", "CzarneGuwno=False", "Update:7.3")["CzarneGuwno"].activeSelf);
+        Assert.Equal("LevelLoadTimer CzarneGuwno", Shown(Play("LevelLoadTimer", "MyLevel=Next", "CzarneGuwno=False", "Update:7.3")));
         Assert.Equal("Next", UnityEngine.Application.loadedLevelName);
     }
 
     [Fact]
     public void LoseTrigger() {
-        Assert.True(Play("LoseTrigger", "TriggerPrzegrana=False")["TriggerPrzegrana"].activeSelf);
-        Assert.False(Play("LoseTrigger", "OnClick")["TriggerPrzegrana"].activeSelf);
+        Assert.Equal("LoseTrigger TriggerPrzegrana", Shown(Play("LoseTrigger", "TriggerPrzegrana=False")));
+        Assert.Equal("LoseTrigger", Shown(Play("LoseTrigger", "OnClick")));
     }
 
     [Fact]
@@ -115,13 +106,13 @@ public class JobTests {
 
     [Fact]
     public void More_Okno() {
-        Assert.False(Play("More_Okno")["Okno"].activeSelf);
-        Assert.True(Play("More_Okno", "OnClick")["Okno"].activeSelf);
+        Assert.Equal("More_Okno", Shown(Play("More_Okno")));
+        Assert.Equal("More_Okno Okno", Shown(Play("More_Okno", "OnClick")));
     }
 
     [Fact]
     public void More_X() {
-        Assert.False(Play("More_X", "OnClick")["Okno"].activeSelf);
+        Assert.Equal("More_X", Shown(Play("More_X", "OnClick")));
     }
 
     [Fact]
@@ -133,12 +124,12 @@ public class JobTests {
     public void Odliczanie() {
         var scene = Play("Odliczanie", "wjazdbomby=True", "Update:2.4");
         Near(-24, 0, 0, scene["j"].GetComponent<UnityEngine.Rigidbody>().velocity, 0.01);
-        Assert.False(scene["wjazdbomby"].activeSelf);
-        scene = Play("Odliczanie", "Update:3.4");
+        Assert.Equal("Odliczanie j", Shown(scene));
+        scene = Play("Odliczanie", "Update:2.6");
         Near(-25, 0, 0, scene["j"].GetComponent<UnityEngine.Rigidbody>().velocity, 0.01);
-        Assert.True(scene["wjazdbomby"].activeSelf);
-        Assert.True(scene["j"].activeSelf);
-        Assert.False(Play("Odliczanie", "Update:3.6")["j"].activeSelf);
+        Assert.Equal("Odliczanie wjazdbomby j", Shown(scene));
+        Assert.Equal("Odliczanie wjazdbomby j", Shown(Play("Odliczanie", "Update:3.4")));
+        Assert.Equal("Odliczanie wjazdbomby", Shown(Play("Odliczanie", "Update:3.6")));
     }
 
     [Fact]
@@ -148,10 +139,7 @@ public class JobTests {
             var scene = Play("RandomMushroom", "Update");
             int numer = scene["RandomMushroom"].GetComponent<global::RandomMushroom>().Numer;
             seen.Add(numer);
-            for (int n = 1; n <= 3; n++) {
-                Assert.Equal(n == numer, scene["Grzybek" + n].activeSelf);
-                Assert.Equal(n == numer, scene["Ziemia" + n].activeSelf);
-            }
+            Assert.Equal("RandomMushroom Grzybek" + numer + " Ziemia" + numer, Shown(scene));
         }
         Assert.Equal(new HashSet<int> { 1, 2, 3 }, seen);
     }
@@ -168,12 +156,8 @@ public class JobTests {
 
     [Fact]
     public void Unlock_Skrypt() {
-        var scene = Play("Unlock_Skrypt");
-        Assert.False(scene["Swiatlo"].activeSelf);
-        Assert.False(scene["Unlock"].activeSelf);
-        scene = Play("Unlock_Skrypt", "OnClick");
-        Assert.True(scene["Swiatlo"].activeSelf);
-        Assert.True(scene["Unlock"].activeSelf);
+        Assert.Equal("Unlock_Skrypt", Shown(Play("Unlock_Skrypt")));
+        Assert.Equal("Unlock_Skrypt Swiatlo Unlock", Shown(Play("Unlock_Skrypt", "OnClick")));
     }
 
     [Fact]
@@ -186,13 +170,9 @@ public class JobTests {
 
     [Fact]
     public void WinTrigger() {
-        var scene = Play("WinTrigger", "TriggerWygrana=False", "KableCutable=False", "CzerwoneSwiatlo=True", "OnTriggerEnter");
-        Assert.False(scene["TriggerWygrana"].activeSelf);
-        Assert.True(scene["KableCutable"].activeSelf);
-        Assert.False(scene["CzerwoneSwiatlo"].activeSelf);
-        scene = Play("WinTrigger", "MyLevel=Next", "OnTriggerEnter", "OnTriggerStay:1.3");
-        Assert.False(scene["KableCutable"].activeSelf);
-        Assert.True(scene["CzerwoneSwiatlo"].activeSelf);
+        Assert.Equal("WinTrigger TriggerWygrana KableCutable", Shown(Play("WinTrigger", "TriggerWygrana=False", "KableCutable=False", "CzerwoneSwiatlo=True")));
+        Assert.Equal("WinTrigger KableCutable", Shown(Play("WinTrigger", "OnTriggerEnter")));
+        Assert.Equal("WinTrigger CzerwoneSwiatlo", Shown(Play("WinTrigger", "MyLevel=Next", "OnTriggerEnter", "OnTriggerStay:1.3")));
         Assert.Null(UnityEngine.Application.loadedLevelName);
         Play("WinTrigger", "MyLevel=Next", "OnTriggerEnter", "OnTriggerStay:1.4");
         Assert.Equal("Next", UnityEngine.Application.loadedLevelName);
@@ -217,7 +197,7 @@ public class JobTests {
             var scene = Play("_Random");
             int kabel = scene["_Random"].GetComponent<global::_Random>().Kabel;
             seen.Add(kabel);
-            for (int n = 1; n <= 3; n++) Assert.Equal(n == kabel, scene["Kabel_" + n + "_los"].activeSelf);
+            Assert.Equal("_Random Kabel_" + kabel + "_los", Shown(scene));
         }
         Assert.Equal(new HashSet<int> { 1, 2, 3 }, seen);
     }
