@@ -57,7 +57,7 @@ public partial class Blask : UnityEngine.MonoBehaviour {
 
         if (!(czas <= 0.4f)) Blask23.SetActive(false);
 
-        if (!(czas <= 0.8f)) Blask22.SetActive(false);
+        if (!(czas <= 0.6f)) Blask22.SetActive(false);
 
         // At one second the crowd appears alongside the fading glow.
         if (!(czas <= 1)) {

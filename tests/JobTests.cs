@@ -44,7 +44,7 @@ public class JobTests {
             var scene = Play("Blask", "Tlum=False", "Aplauz=False", "Tekst=False", "Update:" + t.ToString(CultureInfo.InvariantCulture));
             foreach (string prop in new[] { "Dzwiek", "Button", "Kabel", "Dynamit", "Religie", "Ptaki", "Ptaki2" }) Assert.False(scene[prop].activeSelf);
             for (int k = 1; k <= 24; k++) {
-                float gone = k > 21 ? new[] { 0.8f, 0.4f, 0.2f }[k - 22] : 5 - (k - 1) * 0.2f;
+                float gone = k > 21 ? (25 - k) * 0.2f : 5 - (k - 1) * 0.2f;
                 Assert.True(scene["Blask" + k].activeSelf == t < gone, "Blask" + k + " at " + t);
             }
             Assert.Equal(t > 1, scene["Tlum"].activeSelf);
