@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class ArabusTrigger : UnityEngine.MonoBehaviour {
+public class ArabusTrigger : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject Arabus;
     public UnityEngine.GameObject KableCutable;
     public UnityEngine.GameObject ZieloneSwiatlo;

@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class Baunsowanie : UnityEngine.MonoBehaviour {
+public class Baunsowanie : UnityEngine.MonoBehaviour {
     public float czas;
     public Baunsowanie() {
     }

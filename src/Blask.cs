@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class Blask : UnityEngine.MonoBehaviour {
+public class Blask : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject Dzwiek;
     public UnityEngine.GameObject Button;
     public UnityEngine.GameObject Kabel;

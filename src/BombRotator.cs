@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class BombRotator : UnityEngine.MonoBehaviour {
+public class BombRotator : UnityEngine.MonoBehaviour {
     public float czas;
     public UnityEngine.GameObject Bomba;
     public UnityEngine.GameObject Kable;

@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class CosToggle : UnityEngine.MonoBehaviour {
+public class CosToggle : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject Cos;
     public CosToggle() {
     }

@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class Cut : UnityEngine.MonoBehaviour {
+public class Cut : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject CalyCanvas;
     public UnityEngine.GameObject Kabel;
     public UnityEngine.GameObject KabelCut;

@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class Grzybek : UnityEngine.MonoBehaviour {
+public class Grzybek : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject Menu;
     public UnityEngine.GameObject Retry;
     public float czas;

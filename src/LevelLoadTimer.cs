@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class LevelLoadTimer : UnityEngine.MonoBehaviour {
+public class LevelLoadTimer : UnityEngine.MonoBehaviour {
     public float czas;
     public string MyLevel;
     public UnityEngine.GameObject CzarneGuwno;

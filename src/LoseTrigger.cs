@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class LoseTrigger : UnityEngine.MonoBehaviour {
+public class LoseTrigger : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject TriggerPrzegrana;
     public LoseTrigger() {
     }

@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class More_Okno : UnityEngine.MonoBehaviour {
+public class More_Okno : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject Okno;
     public More_Okno() {
     }

@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class Odliczanie : UnityEngine.MonoBehaviour {
+public class Odliczanie : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject wjazdbomby;
     public float czas;
     public UnityEngine.GameObject j;

@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class RandomMushroom : UnityEngine.MonoBehaviour {
+public class RandomMushroom : UnityEngine.MonoBehaviour {
     public int Numer;
     public UnityEngine.GameObject Grzybek1;
     public UnityEngine.GameObject Grzybek2;

@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class Slide : UnityEngine.MonoBehaviour {
+public class Slide : UnityEngine.MonoBehaviour {
     public float czas;
     public Slide() {
     }

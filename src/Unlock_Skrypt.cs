@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class Unlock_Skrypt : UnityEngine.MonoBehaviour {
+public class Unlock_Skrypt : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject Swiatlo;
     public UnityEngine.GameObject Unlock;
     public Unlock_Skrypt() {

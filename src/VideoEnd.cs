@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class VideoEnd : UnityEngine.MonoBehaviour {
+public class VideoEnd : UnityEngine.MonoBehaviour {
     public float czas;
     public string MyLevel;
     public VideoEnd() {

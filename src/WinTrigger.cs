@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class WinTrigger : UnityEngine.MonoBehaviour {
+public class WinTrigger : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject TriggerWygrana;
     public UnityEngine.GameObject KableCutable;
     public UnityEngine.GameObject CzerwoneSwiatlo;

@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class WindowPusher : UnityEngine.MonoBehaviour {
+public class WindowPusher : UnityEngine.MonoBehaviour {
     public float czas;
     public UnityEngine.GameObject Okno;
     public WindowPusher() {

@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class ZmianaLevela : UnityEngine.MonoBehaviour {
+public class ZmianaLevela : UnityEngine.MonoBehaviour {
     public string MyLevel;
     public ZmianaLevela() {
     }

@@ -1,7 +1,7 @@
 using System;
 
 [Serializable]
-public partial class _Random : UnityEngine.MonoBehaviour {
+public class _Random : UnityEngine.MonoBehaviour {
     public int Kabel;
     public UnityEngine.GameObject Kabel_1_los;
     public UnityEngine.GameObject Kabel_2_los;
