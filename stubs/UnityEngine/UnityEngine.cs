@@ -57,7 +57,7 @@ namespace UnityEngine {
         /// </summary>
         public Vector3 right {
             get {
-                float radians = (float) System.Math.PI / 180;
+                float radians = System.MathF.PI / 180;
                 System.Numerics.Quaternion rotation = System.Numerics.Quaternion.CreateFromYawPitchRoll(eulerAngles.y * radians, eulerAngles.x * radians, eulerAngles.z * radians);
                 System.Numerics.Vector3 axis = System.Numerics.Vector3.Transform(System.Numerics.Vector3.UnitX, rotation);
                 return new Vector3(axis.X, axis.Y, axis.Z);
