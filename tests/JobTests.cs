@@ -41,7 +41,7 @@ public class JobTests {
     public void Blask() {
         for (int frames = 1; frames <= 325; frames += 2) {
             float t = frames * UnityEngine.Time.deltaTime;
-            var scene = Play("Blask", "Tlum=False", "Aplauz=False", "Tekst=False", "Update:" + t.ToString(CultureInfo.InvariantCulture));
+            Dictionary<string, UnityEngine.GameObject> scene = Play("Blask", "Tlum=False", "Aplauz=False", "Tekst=False", "Update:" + t.ToString(CultureInfo.InvariantCulture));
             foreach (string prop in new[] { "Dzwiek", "Button", "Kabel", "Dynamit", "Religie", "Ptaki", "Ptaki2" }) Assert.False(scene[prop].activeSelf);
             for (int k = 1; k <= 24; k++) {
                 float gone = k > 21 ? (25 - k) * 0.2f : 5 - (k - 1) * 0.2f;
@@ -55,7 +55,7 @@ public class JobTests {
 
     [Fact]
     public void BombRotator() {
-        var scene = Play("BombRotator", "Update:1");
+        Dictionary<string, UnityEngine.GameObject> scene = Play("BombRotator", "Update:1");
         Near(-92.5f, 0, 0, scene["Bomba"].transform.eulerAngles, 4);
         Near(-92.5f, 0, 0, scene["Kable"].transform.eulerAngles, 4);
         Assert.Equal("BombRotator Bomba Kable", Shown(scene));
@@ -75,7 +75,7 @@ public class JobTests {
 
     [Fact]
     public void Grzybek() {
-        var scene = Play("Grzybek", "Update:0.4");
+        Dictionary<string, UnityEngine.GameObject> scene = Play("Grzybek", "Update:0.4");
         Near(0, 0, 0, scene["Grzybek"].transform.eulerAngles, 0);
         Assert.Equal("Grzybek", Shown(scene));
         Assert.Equal("Grzybek", Shown(Play("Grzybek", "Update:4.9")));
@@ -122,7 +122,7 @@ public class JobTests {
 
     [Fact]
     public void Odliczanie() {
-        var scene = Play("Odliczanie", "wjazdbomby=True", "Update:2.4");
+        Dictionary<string, UnityEngine.GameObject> scene = Play("Odliczanie", "wjazdbomby=True", "Update:2.4");
         Near(-24, 0, 0, scene["j"].GetComponent<UnityEngine.Rigidbody>().velocity, 0.01);
         Assert.Equal("Odliczanie j", Shown(scene));
         scene = Play("Odliczanie", "Update:2.6");
@@ -134,9 +134,9 @@ public class JobTests {
 
     [Fact]
     public void RandomMushroom() {
-        var seen = new HashSet<int>();
+        HashSet<int> seen = new HashSet<int>();
         for (int i = 0; i < 200 && seen.Count < 3; i++) {
-            var scene = Play("RandomMushroom", "Update");
+            Dictionary<string, UnityEngine.GameObject> scene = Play("RandomMushroom", "Update");
             int numer = scene["RandomMushroom"].GetComponent<global::RandomMushroom>().Numer;
             seen.Add(numer);
             Assert.Equal("RandomMushroom Grzybek" + numer + " Ziemia" + numer, Shown(scene));
@@ -192,9 +192,9 @@ public class JobTests {
 
     [Fact]
     public void _Random() {
-        var seen = new HashSet<int>();
+        HashSet<int> seen = new HashSet<int>();
         for (int i = 0; i < 200 && seen.Count < 3; i++) {
-            var scene = Play("_Random");
+            Dictionary<string, UnityEngine.GameObject> scene = Play("_Random");
             int kabel = scene["_Random"].GetComponent<global::_Random>().Kabel;
             seen.Add(kabel);
             Assert.Equal("_Random Kabel_" + kabel + "_los", Shown(scene));
